@@ -1,38 +1,12 @@
 namespace TotalControlLiteConfig.Model
 {
     /// <summary>
-    /// One entry of the cash drawer combo box: an EnumCashDrawerTypes
-    /// value as ID and the name shown
+    /// An entry of the cash drawer combo box: an EnumCashDrawerTypes value
     /// </summary>
-    public class CashDrawerType
+    public class CashDrawerType : ListItem
     {
-        private readonly int _id;
-        private readonly string _name;
-
-
-        #region Constructor
-
-        public CashDrawerType(int id, string name)
+        public CashDrawerType(int id, string name) : base(id, name)
         {
-            _id = id;
-            _name = name;
         }
-
-        #endregion
-
-
-        #region Properties
-
-        public int ID
-        {
-            get { return _id; }
-        }
-
-        public string Name
-        {
-            get { return _name; }
-        }
-
-        #endregion
     }
 }

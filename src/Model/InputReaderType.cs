@@ -1,38 +1,12 @@
 namespace TotalControlLiteConfig.Model
 {
     /// <summary>
-    /// One entry of the card and item reader combo boxes: an
-    /// EnumReaderInterfaceType value as ID and the name shown
+    /// An entry of the card and item reader combo boxes: an EnumReaderInterfaceType value
     /// </summary>
-    public class InputReaderType
+    public class InputReaderType : ListItem
     {
-        private readonly int _id;
-        private readonly string _name;
-
-
-        #region Constructor
-
-        public InputReaderType(int id, string name)
+        public InputReaderType(int id, string name) : base(id, name)
         {
-            _id = id;
-            _name = name;
         }
-
-        #endregion
-
-
-        #region Properties
-
-        public int ID
-        {
-            get { return _id; }
-        }
-
-        public string Name
-        {
-            get { return _name; }
-        }
-
-        #endregion
     }
 }
