@@ -199,7 +199,7 @@ namespace TotalControlLiteConfig.ViewModel
             // when the loaded IDs are matched against them.
             FillSystemTypeListWithDefaults();
             FillCashDrawerTypeListWithDefaults();
-            FillInputReaderTypeListIWithDefaults();
+            FillInputReaderTypeListWithDefaults();
             FillComPortNames();
                        
             //If we cant get the path (access denied etc..) 
@@ -250,7 +250,7 @@ namespace TotalControlLiteConfig.ViewModel
         }
 
 
-        private void FillInputReaderTypeListIWithDefaults()
+        private void FillInputReaderTypeListWithDefaults()
         {
             InputReaderType = new ObservableCollection<InputReaderType>();
             // The card and item readers share this one list, so both offer the same choices.
