@@ -31,8 +31,6 @@ namespace TotalControlLiteConfig.ViewModel
 
         private TotalControlLite.Model.Settings _settings;
 
-        private ICommand _command;
-
 
         #region Properties
 
@@ -323,12 +321,7 @@ namespace TotalControlLiteConfig.ViewModel
         {
             get
             {
-                _command = null;
-                if (_command == null)
-                {
-                    _command = new DelegateCommand(CanExecuteCloseCommand, Close);
-                }
-                return _command;
+                return new DelegateCommand(CanExecuteCloseCommand, Close);
             }
         }
 
@@ -336,12 +329,7 @@ namespace TotalControlLiteConfig.ViewModel
         {
             get
             {
-                _command = null;
-                if (_command == null)
-                {
-                    _command = new DelegateCommand(CanExecuteSaveCommand, Save);
-                }
-                return _command;
+                return new DelegateCommand(CanExecuteSaveCommand, Save);
             }
         }
 
