@@ -308,8 +308,7 @@ namespace TotalControlLiteConfig.ViewModel
         /// </summary>
         private void FillComPortNames()
         {          
-            ComPortNames = new List<string>();
-            ComPortNames = SerialPort.GetPortNames().ToList<string>();
+            ComPortNames = SerialPort.GetPortNames().ToList();
         }
 
         #endregion
